@@ -68,6 +68,7 @@ public class GameControl : MonoBehaviour
 			if (totalTime == 0){
 				gameOver = true;
 				game.SendMessage("StoreScore");
+				MeraHighScore();
 			}
 		} 
 		
