@@ -43,7 +43,6 @@ GameObject Load(string name)
 		control.game = new GameObject();
 		game = control.game.AddComponent<Game>();
 	}
-	gameObject.SendMessage("Main");
 	gameObject.SendMessage("Start");
 	return gameObject;
 }

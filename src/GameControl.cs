@@ -26,6 +26,7 @@ public class GameControl : MonoBehaviour
 		// The TextMesh on textobj shows the remaining time; it starts at totalTime.
 		t = (TextMesh)textobj.GetComponent("TextMesh");
 		t.text ="Time:\n"+ totalTime;
+		Main();
 	}
 	
 	
